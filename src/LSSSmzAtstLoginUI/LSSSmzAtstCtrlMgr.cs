@@ -3408,9 +3408,8 @@ namespace WingSALD_II.LSSSmzAtstLoginUI
       // EnumUserWithDelete never returns null, so Split is safe here.
       string strUserList = EnumUserWithDelete();
 
-      // The list is tab-separated. "a\tb" gives two entries. An empty list gives one empty entry,
-      // so the count is 1, not 0.
-      arUserID = strUserList.Split('\t');
+      // The list is tab-separated. "a\tb" gives two entries. An empty list gives no entry.
+      arUserID = strUserList.Length == 0 ? new string[0] : strUserList.Split('\t');
 
       return arUserID.Length;
     }
@@ -3423,8 +3422,8 @@ namespace WingSALD_II.LSSSmzAtstLoginUI
     {
       string strUserList = EnumUser();
 
-      // The same splitting rule applies: an empty result counts as 1 entry.
-      arUserID = strUserList.Split('\t');
+      // The same splitting rule applies: an empty result gives no entry.
+      arUserID = strUserList.Length == 0 ? new string[0] : strUserList.Split('\t');
 
       return arUserID.Length;
     }

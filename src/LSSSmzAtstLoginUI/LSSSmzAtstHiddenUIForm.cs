@@ -53,12 +53,12 @@ namespace WingSALD_II.LSSSmzAtstLoginUI
             // 一応うまくいくようには処理しておく
             if (disposing)
             {
-                // The shared instance is cleared and its control is released, even when that
-                // instance is another form than the one being disposed.
+                // Only the registered form clears the shared instance and releases its control;
+                // another form being disposed leaves both to it.
                 LSSSmzAtstHiddenUIForm tmp
                     = SmzAtstHiddenUIFormSingleton.Instance.SmzAtstHiddenUIFormInstance;
 
-                if (tmp != null)
+                if (tmp == this)
                 {
                     SmzAtstHiddenUIFormSingleton.Instance.SmzAtstHiddenUIFormInstance = null;
 
