@@ -226,7 +226,7 @@ namespace AxLSSSmzAtstExLib
             UserRecord user = this.db.Find(userID);
             if (user == null || user.IsDeleted || !Equals(user.Pwd, password))
             {
-                string message = "Login failed: wrong user ID or password for '" + userID + "'";
+                string message = "Wrong user ID or password for '" + userID + "'";
                 this.Fail(ErrLogin, message);
                 this.OnUserLoginError?.Invoke(this, new _DLSSSmzAtstExEvents_OnUserLoginErrorEvent(message));
                 if (!this.db.AlertPCs.Contains(Environment.MachineName))
