@@ -139,6 +139,12 @@ namespace AxLSSSmzAtstExLib
             get { return this.loginKey != 0; }
         }
 
+        /// <summary>ログイン中の利用者のレコード (未接続・未ログインならnull).</summary>
+        private UserRecord LoginUser
+        {
+            get { return this.db != null && this.loginKey != 0 ? this.db.Users[this.loginKey - 1] : null; }
+        }
+
         public bool Connected
         {
             get
@@ -358,12 +364,12 @@ namespace AxLSSSmzAtstExLib
                 return 0;
             }
 
-            if (this.loginKey == 0)
+            UserRecord user = this.LoginUser;
+            if (user == null)
             {
                 return this.Fail(ErrNotLoggedIn, "Password change failed: no user is logged in");
             }
 
-            UserRecord user = this.db.Users[this.loginKey - 1];
             if (!Equals(user.Pwd, passwordOld))
             {
                 return this.Fail(ErrPassword, "Password change failed: the old password is wrong");
@@ -387,7 +393,7 @@ namespace AxLSSSmzAtstExLib
         /// </summary>
         public int ChgPwdDlg()
         {
-            string stored = this.db != null && this.loginKey != 0 ? this.db.Users[this.loginKey - 1].Pwd as string : null;
+            string stored = this.LoginUser?.Pwd as string;
             string typed = this.current.Pwd as string;
             return this.ChgPwd(stored, typed, typed);
         }
